@@ -870,6 +870,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
 
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
+
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
 
@@ -1081,6 +1084,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
                 if (!(butterfliesFade > 0))
                     butterfliesFade = 0f;
+
+                if (!(windyLeavesFade > 0))
+                    windyLeavesFade = 0f;
 
                 snow.GetComponent<ParticleEmitter>().minEmission = minSnowIntensity;
                 snow.GetComponent<ParticleEmitter>().maxEmission = minSnowIntensity;
@@ -1300,6 +1306,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 if (!(butterfliesFade > 0))
                     butterfliesFade = 0f;
 
+                if (!(windyLeavesFade > 0))
+                    windyLeavesFade = 0f;
+
                 snow.GetComponent<ParticleEmitter>().minEmission = minSnowIntensity;
                 snow.GetComponent<ParticleEmitter>().maxEmission = minSnowIntensity;
                 rain.GetComponent<ParticleEmitter>().minEmission = minRainIntensity;
@@ -1447,6 +1456,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
 
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
+
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
 
@@ -1556,6 +1568,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
+
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
 
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
@@ -1667,6 +1682,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
+
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
 
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
@@ -1780,6 +1798,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
 
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
+
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
 
@@ -1890,6 +1911,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
 
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
+
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
 
@@ -1994,6 +2018,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
 
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
+
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
 
@@ -2093,6 +2120,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
+
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
 
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;
@@ -2322,6 +2352,9 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
             if (!(minSnowIntensity > 0))
                 minSnowIntensity = 0f;
+
+            if (!(minRainIntensity > 0))
+                minRainIntensity = 0f;
 
             if (!(minSnowFogIntensity > 0))
                 minSnowFogIntensity = 0f;

@@ -400,6 +400,25 @@ public class WeatherSystemTests
     }
 
     [Fact]
+    public void RainAndLeavesStartFromZeroAfterTheWeatherLoweredThem()
+    {
+        var weather = Scene();
+        weather.staticWeather = true;
+        Run(weather, 7200);
+        Prompt(weather, "03", KeyCode.F12);
+        Run(weather, 300);
+        Assert.True(Emission(weather.rain) > 0);
+
+        weather = Scene(9);
+        weather.staticWeather = true;
+        weather.weatherForecaster = 3;
+        Run(weather, 900);
+        Prompt(weather, "003", KeyCode.F12);
+        Run(weather, 300);
+        Assert.True(Emission(weather.windyLeaves) > 0);
+    }
+
+    [Fact]
     public void AnHourlyDrawOnASeasonsChanceDrawsANewTypeOnceEnoughTimeHasPassed()
     {
         foreach (var odds in new[] { 40, 41 })
