@@ -664,7 +664,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         // pick does not depend on the seasonal odds.
         if (forceStorm >= 7 && !staticWeather)
         {
-            weatherForecaster = (int) Mathf.Round(UnityEngine.Random.Range(2, 3));
+            weatherForecaster = (int) Mathf.Round(UnityEngine.Random.Range(2, 4));
             forceStorm = 0;
         }
 
@@ -1144,7 +1144,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 if (!(fadeStormClouds < 1))
                     fadeStormClouds = 1f;
 
-                if (!(windSound.GetComponent<AudioSource>().volume < 0))
+                if (!(windSound.GetComponent<AudioSource>().volume > 0))
                     windSound.GetComponent<AudioSource>().volume = 0f;
 
                 // Light rain caps its rain sound at 0.3, while the storm and heavy rain branches

@@ -445,7 +445,7 @@ public class WeatherSystemTests
             Midnight(weather);
         Assert.Equal(0, weather.weatherForecaster);
         Midnight(weather);
-        Assert.Equal(2, weather.weatherForecaster);
+        Assert.InRange(weather.weatherForecaster, 2, 3);
 
         weather.weatherForecaster = 12;
         for (var day = 0; day < 3; day++)
