@@ -1,5 +1,3 @@
-#pragma warning disable 109
-
 using System;
 using UnityEngine;
 
@@ -49,7 +47,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
     /// <summary>
     /// Starts at "0", which matches no weather code.
     /// </summary>
-    private new string stringToEdit = "0";
+    private string stringToEdit = "0";
     private float SnowAmount;
     public float sunIntensity;
     public float maxSunIntensity;
@@ -168,19 +166,19 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
     /// <summary>
     /// Prompt codes, compared as exact strings by weatherCommandPrompt.
     /// </summary>
-    private new string foggy = "01";
-    private new string lightRain_lightSnow = "02";
-    private new string rainStorm_snowStorm = "03";
-    private new string partlyCloudy1 = "04";
-    private new string partlyCloudy2 = "05";
-    private new string partlyCloudy3 = "06";
-    private new string clear1 = "07";
-    private new string clear2 = "08";
-    private new string cloudy = "09";
-    private new string mostlyCloudy = "001";
-    private new string heavyRain = "002";
-    private new string fallLeaves = "003";
-    private new string butterfliesSummer = "004";
+    private string foggy = "01";
+    private string lightRain_lightSnow = "02";
+    private string rainStorm_snowStorm = "03";
+    private string partlyCloudy1 = "04";
+    private string partlyCloudy2 = "05";
+    private string partlyCloudy3 = "06";
+    private string clear1 = "07";
+    private string clear2 = "08";
+    private string cloudy = "09";
+    private string mostlyCloudy = "001";
+    private string heavyRain = "002";
+    private string fallLeaves = "003";
+    private string butterfliesSummer = "004";
     private bool commandPromptActive;
     private float minRainIntensity;
     private float minFogIntensity;
@@ -2411,7 +2409,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         }
     }
 
-    public new virtual void FixedUpdate()
+    public virtual void FixedUpdate()
     {
     }
 
