@@ -260,7 +260,6 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
     public virtual void Update()
     {
-        var use_weather = true;
         // Presets 1..3 keep the star sphere hidden for the first five seconds, then clear
         // startTimeNumber so this branch does not run again. Preset 4 does not hide the stars.
         if (startTimeNumber == 1 || startTimeNumber == 2 || startTimeNumber == 3)
@@ -279,7 +278,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         // exact match the change check needs; 20 gives 20..99, 1 in 80. Settings other than 20,
         // 40, 60 or 80 draw nothing and keep the previous odds. The season flags read here were
         // set on the previous frame, since they are refreshed further down.
-        if (weatherUpdate == 1 && isSpring == use_weather)
+        if (weatherUpdate == 1 && isSpring)
         {
             if (weatherChanceSpring == 80)
                 weatherOdds = UnityEngine.Random.Range(80, 100);
@@ -294,7 +293,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 weatherOdds = UnityEngine.Random.Range(20, 100);
         }
 
-        if (weatherUpdate == 1 && isSummer == use_weather)
+        if (weatherUpdate == 1 && isSummer)
         {
             // Summer's top setting draws 80..119, so the exact match on 80 is 1 in 40 rather than
             // 1 in 20.
@@ -311,7 +310,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 weatherOdds = UnityEngine.Random.Range(20, 100);
         }
 
-        if (weatherUpdate == 1 && isFall == use_weather)
+        if (weatherUpdate == 1 && isFall)
         {
             if (weatherChanceFall == 80)
                 weatherOdds = UnityEngine.Random.Range(80, 100);
@@ -326,7 +325,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 weatherOdds = UnityEngine.Random.Range(20, 100);
         }
 
-        if (weatherUpdate == 1 && isWinter == use_weather)
+        if (weatherUpdate == 1 && isWinter)
         {
             if (weatherChanceWinter == 80)
                 weatherOdds = UnityEngine.Random.Range(80, 100);
@@ -345,7 +344,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         if (!horizonToggle)
             horizonObject.GetComponent<Renderer>().enabled = false;
 
-        if (horizonToggle == use_weather)
+        if (horizonToggle)
             horizonObject.GetComponent<Renderer>().enabled = true;
 
         // Hour is recomputed from startTime only further down, so these counters show the previous
@@ -448,7 +447,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         // touch_count is filled only inside this block. Touch gestures therefore drive the time
         // slider below only while the weather prompt is also useable. Two active touches open the
         // panel and three or more close it. A touch in the Ended or Canceled phase is not counted.
-        if (weatherCommandPromptUseable == use_weather)
+        if (weatherCommandPromptUseable)
         {
             if (Input.GetKeyDown(KeyCode.F12))
                 commandPromptActive = !commandPromptActive;
@@ -463,7 +462,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 commandPromptActive = false;
         }
 
-        if (timeScrollBarUseable == use_weather)
+        if (timeScrollBarUseable)
         {
             // When both panels are useable, F12 toggles them together.
             if (Input.GetKeyDown(KeyCode.F12))
@@ -551,7 +550,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             sun.transform.rotation =
                 Quaternion.AngleAxis(startTime * 360 - 90, Vector3.right + Vector3.up * sunAngle * 0.1f);
 
-        if (realWordSunPosistion == use_weather)
+        if (realWordSunPosistion)
         {
             sun.transform.rotation =
                 Quaternion.AngleAxis(startTime * 360 - 90, Vector3.right + Vector3.up * sunAngle * 0.1f);
@@ -2394,13 +2393,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var use_weather = true;
         // The slider writes startTime directly within 0..1, so dragging it moves the time of day
         // and the sun at once. A value of 1 triggers the day rollover on the next frame.
-        if (timeScrollBar == use_weather)
+        if (timeScrollBar)
             startTime = GUI.HorizontalSlider(new Rect(20f, 20f, 200f, 30f), startTime, 0, 1f);
 
-        if (commandPromptActive == use_weather)
+        if (commandPromptActive)
         {
             // Input is limited to 10 characters and is applied only when Change is pressed.
             stringToEdit = GUI.TextField(new Rect(10, 430, 40, 20), stringToEdit, 10);
