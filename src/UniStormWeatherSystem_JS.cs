@@ -825,16 +825,14 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             if (!(RenderSettings.fogDensity < 0.0015f))
                 RenderSettings.fogDensity = 0.0015f;
 
-            var colorAlpha = fade;
             // Color is a struct, so the copy is edited and then written back. Assigning .a on the
             // property result directly would not compile.
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
             heavyClouds.GetComponent<Renderer>().enabled = true;
             heavyCloudsLayer1.GetComponent<Renderer>().enabled = true;
@@ -950,14 +948,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 windSnowSoundHandler += Time.deltaTime * 0.01f;
                 dynamicSnowFade += Time.deltaTime * 0.0008f;
 
-                var colorAlpha = fade;
                 var color = heavyClouds.GetComponent<Renderer>().material.color;
-                color.a = colorAlpha;
+                color.a = fade;
                 heavyClouds.GetComponent<Renderer>().material.color = color;
 
-                var colorAlpha2 = fade2;
                 var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-                color2.a = colorAlpha2;
+                color2.a = fade2;
                 heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
                 heavyClouds.GetComponent<Renderer>().enabled = true;
                 heavyCloudsLayer1.GetComponent<Renderer>().enabled = true;
@@ -1058,14 +1054,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 overrideFog = false;
                 dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
-                var colorAlpha = fade;
                 var color = heavyClouds.GetComponent<Renderer>().material.color;
-                color.a = colorAlpha;
+                color.a = fade;
                 heavyClouds.GetComponent<Renderer>().material.color = color;
 
-                var colorAlpha2 = fade2;
                 var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-                color2.a = colorAlpha2;
+                color2.a = fade2;
                 heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
                 heavyClouds.GetComponent<Renderer>().enabled = true;
                 heavyCloudsLayer1.GetComponent<Renderer>().enabled = true;
@@ -1180,14 +1174,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 heavyClouds.GetComponent<Renderer>().enabled = true;
                 heavyCloudsLayer1.GetComponent<Renderer>().enabled = true;
 
-                var colorAlpha = fade;
                 var color = heavyClouds.GetComponent<Renderer>().material.color;
-                color.a = colorAlpha;
+                color.a = fade;
                 heavyClouds.GetComponent<Renderer>().material.color = color;
 
-                var colorAlpha2 = fade2;
                 var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-                color2.a = colorAlpha2;
+                color2.a = fade2;
                 heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
                 if (!(fade2 < 0.25f))
@@ -1287,14 +1279,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 if (!(dynamicSnowFade > 0.25f))
                     dynamicSnowFade = 0.25f;
 
-                var colorAlpha = fade;
                 var color = heavyClouds.GetComponent<Renderer>().material.color;
-                color.a = colorAlpha;
+                color.a = fade;
                 heavyClouds.GetComponent<Renderer>().material.color = color;
 
-                var colorAlpha2 = fade2;
                 var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-                color2.a = colorAlpha2;
+                color2.a = fade2;
                 heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
                 if (!(fade2 < 0.25f))
@@ -1392,14 +1382,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
             overrideFog = false;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             // The heavy cloud renderers are switched off only once fade reaches 0, so the fade-out
@@ -1513,14 +1501,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
             overrideFog = false;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
@@ -1627,14 +1613,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
             overrideFog = false;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
@@ -1742,14 +1726,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             overrideFog = false;
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
@@ -1855,14 +1837,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             overrideFog = false;
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
@@ -1968,14 +1948,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
             overrideFog = false;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
@@ -2076,14 +2054,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             overrideFog = false;
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
 
@@ -2188,14 +2164,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             heavyClouds.GetComponent<Renderer>().enabled = true;
             heavyCloudsLayer1.GetComponent<Renderer>().enabled = true;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade2 < 0.25f))
@@ -2295,14 +2269,12 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
             overrideFog = false;
 
-            var colorAlpha = fade;
             var color = heavyClouds.GetComponent<Renderer>().material.color;
-            color.a = colorAlpha;
+            color.a = fade;
             heavyClouds.GetComponent<Renderer>().material.color = color;
 
-            var colorAlpha2 = fade2;
             var color2 = heavyCloudsLayer1.GetComponent<Renderer>().material.color;
-            color2.a = colorAlpha2;
+            color2.a = fade2;
             heavyCloudsLayer1.GetComponent<Renderer>().material.color = color2;
 
             if (!(fade > 0))
