@@ -590,7 +590,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 (weatherOdds == 20 && weatherChanceFall == 20 || weatherOdds == 20 && weatherChanceWinter == 20))
                 if (!(stormCounter < 13))
                 {
-                    weatherForecaster = Mathf.RoundToInt(UnityEngine.Random.Range(1, 13));
+                    weatherForecaster = UnityEngine.Random.Range(1, 13);
                     stormCounter = UnityEngine.Random.Range(0, 7);
                 }
 
@@ -598,7 +598,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 (weatherOdds == 40 && weatherChanceFall == 40 || weatherOdds == 40 && weatherChanceWinter == 40))
                 if (!(stormCounter < 13))
                 {
-                    weatherForecaster = Mathf.RoundToInt(UnityEngine.Random.Range(1, 13));
+                    weatherForecaster = UnityEngine.Random.Range(1, 13);
                     stormCounter = UnityEngine.Random.Range(0, 7);
                 }
 
@@ -606,7 +606,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 (weatherOdds == 60 && weatherChanceFall == 60 || weatherOdds == 60 && weatherChanceWinter == 60))
                 if (!(stormCounter < 13))
                 {
-                    weatherForecaster = Mathf.RoundToInt(UnityEngine.Random.Range(1, 13));
+                    weatherForecaster = UnityEngine.Random.Range(1, 13);
                     stormCounter = UnityEngine.Random.Range(0, 7);
                 }
 
@@ -614,7 +614,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
                 (weatherOdds == 80 && weatherChanceFall == 80 || weatherOdds == 80 && weatherChanceWinter == 80))
                 if (!(stormCounter < 13))
                 {
-                    weatherForecaster = Mathf.RoundToInt(UnityEngine.Random.Range(1, 13));
+                    weatherForecaster = UnityEngine.Random.Range(1, 13);
                     stormCounter = UnityEngine.Random.Range(0, 7);
                 }
         }
@@ -661,14 +661,14 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         // pick does not depend on the seasonal odds.
         if (forceStorm >= 7 && !staticWeather)
         {
-            weatherForecaster = (int) Mathf.Round(UnityEngine.Random.Range(2, 4));
+            weatherForecaster = UnityEngine.Random.Range(2, 4);
             forceStorm = 0;
         }
 
         // The integer draw gives 4 through 10.
         if (changeWeather >= 4 && !staticWeather)
         {
-            weatherForecaster = (int) Mathf.Round(UnityEngine.Random.Range(4, 11));
+            weatherForecaster = UnityEngine.Random.Range(4, 11);
             changeWeather = 0;
         }
 

@@ -135,19 +135,6 @@ namespace UnityEngine
         }
     }
 
-    public static class Mathf
-    {
-        public static float Round(float f)
-        {
-            return (float) Math.Round(f);
-        }
-
-        public static int RoundToInt(float f)
-        {
-            return (int) Math.Round(f);
-        }
-    }
-
     public static class Random
     {
         private static readonly System.Random source = new System.Random();
