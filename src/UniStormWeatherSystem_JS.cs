@@ -1494,7 +1494,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             minFogIntensity -= 0.04f;
             minSnowFogIntensity -= 0.024f;
             minSnowIntensity -= 0.1f;
-            clearClouds -= Time.deltaTime *1;
+            clearClouds -= Time.deltaTime;
             stormClouds -= Time.deltaTime *0.011f;
             sunIntensity += 0.005f;
             sun.enabled = true;
@@ -1606,7 +1606,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             minFogIntensity -= 0.04f;
             minSnowFogIntensity -= 0.024f;
             minSnowIntensity -= 0.1f;
-            clearClouds -= Time.deltaTime *1;
+            clearClouds -= Time.deltaTime;
             stormClouds -= Time.deltaTime *0.011f;
             sunIntensity += 0.005f;
             sun.enabled = true;
@@ -1722,7 +1722,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             sun.enabled = true;
 
             stormClouds -= Time.deltaTime *0.011f;
-            clearClouds += Time.deltaTime *1;
+            clearClouds += Time.deltaTime;
             overrideFog = false;
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
@@ -1833,7 +1833,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
             minSnowFogIntensity -= 0.024f;
             minSnowIntensity -= 0.1f;
             stormClouds -= Time.deltaTime *0.011f;
-            clearClouds += Time.deltaTime *1;
+            clearClouds += Time.deltaTime;
             overrideFog = false;
             dynamicSnowFade -= Time.deltaTime * 0.0095f;
 
