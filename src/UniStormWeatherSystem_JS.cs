@@ -184,7 +184,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
     private float minFogIntensity;
     private float minSnowIntensity;
     private float minSnowFogIntensity;
-    private float calculate2;
+    private float dayFractionFromMidnight;
     private float lockAxisZ;
     private float lockAxisY;
     private float Hour;
@@ -485,7 +485,7 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         if (!(Hour < 24))
         {
             startTime = 0;
-            calculate2 = 0;
+            dayFractionFromMidnight = 0;
             Hour = 0;
             dayCounter++;
             forceStorm++;
@@ -622,10 +622,11 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         // Hour runs from 0 to 24 across a day. Reaching 24 triggers the rollover above on the next
         // frame.
         Hour = startTime * 24f;
-        // calculate2 rises from 0 to 0.5 at noon and falls back, so timeOfDay runs 0..12 and
-        // returns to 0. Each colour band below is therefore hit twice a day: 06:00 and 18:00 both
-        // give timeOfDay 6. This line reads the calculate2 assigned on the previous frame.
-        timeOfDay = calculate2 * 24f;
+        // dayFractionFromMidnight rises from 0 to 0.5 at noon and falls back, so timeOfDay runs
+        // 0..12 and returns to 0. Each colour band below is therefore hit twice a day: 06:00 and
+        // 18:00 both give timeOfDay 6. This line reads the dayFractionFromMidnight assigned on the
+        // previous frame.
+        timeOfDay = dayFractionFromMidnight * 24f;
 
         // dayLength is the number of real seconds per game day and must be positive. Example: 1200
         // gives one game hour every 50 seconds. The step is applied after Hour was read, so Hour
@@ -633,10 +634,10 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         if (!timeStopped)
             startTime += Time.deltaTime / dayLength;
 
-        // This uses the previous frame's calculate2, which is assigned below. The 0.1 offset makes
-        // the result negative before 02:24 and after 21:36. At noon the result is 0.4 ×
-        // sunIntensity.
-        sun.intensity = (calculate2 - 0.100f) * sunIntensity;
+        // This uses the previous frame's dayFractionFromMidnight, which is assigned below. The 0.1
+        // offset makes the result negative before 02:24 and after 21:36. At noon the result is
+        // 0.4 × sunIntensity.
+        sun.intensity = (dayFractionFromMidnight - 0.100f) * sunIntensity;
 
         // sunIntensity is the weather-driven multiplier and is kept within 0..maxSunIntensity. The
         // weather branches move it by 0.005 per frame, not per second.
@@ -649,13 +650,13 @@ public class UniStormWeatherSystem_JS : MonoBehaviour
         if (!(sunIntensity < maxSunIntensity))
             sunIntensity = maxSunIntensity;
 
-        // When startTime is exactly 0.5, neither branch runs and calculate2 keeps its previous
-        // value.
+        // When startTime is exactly 0.5, neither branch runs and dayFractionFromMidnight keeps its
+        // previous value.
         if (!(startTime >= 0.5f))
-            calculate2 = startTime;
+            dayFractionFromMidnight = startTime;
 
         if (!(startTime <= 0.5f))
-            calculate2 = 1f - startTime;
+            dayFractionFromMidnight = 1f - startTime;
 
         // After seven game days a storm-type value is forced unless staticWeather is set. This
         // pick does not depend on the seasonal odds.
